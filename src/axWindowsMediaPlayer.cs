@@ -1,0 +1,10 @@
+namespace chatroom
+{
+    class axWindowsMediaPlayer
+    {
+        /// <summary>
+        /// Null until set; only code in this assembly can assign it.
+        /// </summary>
+        public string URL { get; internal set; }
+    }
+}
