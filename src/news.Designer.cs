@@ -40,8 +40,12 @@ namespace chatroom
             this.label25 = new System.Windows.Forms.Label();
             this.label24 = new System.Windows.Forms.Label();
             this.panel3 = new System.Windows.Forms.Panel();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.label12 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
             this.menuStrip1.SuspendLayout();
             this.panel3.SuspendLayout();
+            this.panel2.SuspendLayout();
             this.SuspendLayout();
             // 
             // label10
@@ -311,6 +315,41 @@ namespace chatroom
             this.panel3.TabIndex = 105;
             this.panel3.Visible = false;
             // 
+            // panel2
+            // 
+            this.panel2.Controls.Add(this.label12);
+            this.panel2.Controls.Add(this.label2);
+            this.panel2.Location = new System.Drawing.Point(0, 47);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(749, 27);
+            this.panel2.TabIndex = 106;
+            this.panel2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panel2_MouseDown);
+            this.panel2.MouseEnter += new System.EventHandler(this.panel2_MouseEnter);
+            this.panel2.MouseMove += new System.Windows.Forms.MouseEventHandler(this.panel2_MouseMove);
+            this.panel2.MouseUp += new System.Windows.Forms.MouseEventHandler(this.panel2_MouseUp);
+            // 
+            // label12
+            // 
+            this.label12.Font = new System.Drawing.Font("楷体", 14F);
+            this.label12.Location = new System.Drawing.Point(685, 0);
+            this.label12.Name = "label12";
+            this.label12.Size = new System.Drawing.Size(30, 27);
+            this.label12.TabIndex = 0;
+            this.label12.Text = "－";
+            this.label12.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.label12.Click += new System.EventHandler(this.label12_Click);
+            // 
+            // label2
+            // 
+            this.label2.Font = new System.Drawing.Font("楷体", 14F);
+            this.label2.Location = new System.Drawing.Point(717, 0);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(30, 27);
+            this.label2.TabIndex = 1;
+            this.label2.Text = "×";
+            this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.label2.Click += new System.EventHandler(this.label2_Click);
+            // 
             // news
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
@@ -318,6 +357,7 @@ namespace chatroom
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(749, 686);
             this.Controls.Add(this.panel3);
+            this.Controls.Add(this.panel2);
             this.Controls.Add(this.tableLayoutPanel3);
             this.Controls.Add(this.tableLayoutPanel1);
             this.Controls.Add(this.menuStrip1);
@@ -335,6 +375,7 @@ namespace chatroom
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.panel3.ResumeLayout(false);
+            this.panel2.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -363,5 +404,8 @@ namespace chatroom
         private System.Windows.Forms.Label label25;
         private System.Windows.Forms.Label label24;
         private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.Label label2;
     }
 }

@@ -166,9 +166,8 @@ namespace chatroom
         private bool IsBindEvent(Type type, Control con, string eventName)
         {
             // Reads the non-public Events list through reflection and looks up the key held in
-            // Control's static EventText field. Only TextChanged handlers are searched, matched by
-            // method name. If those private members are absent, the null result makes the next
-            // call throw.
+            // Control's static EventText field, which Mono names TextChangedEvent. Only
+            // TextChanged handlers are searched, matched by method name.
             bool isExists = false;
             #region 判断是否绑定了某个方法，如果已经绑定则不需要再次绑定事件
 
@@ -180,7 +179,8 @@ namespace chatroom
                 _pInfo.GetValue(con, null);
             // 获取EventText字段
             System.Reflection.FieldInfo _fieldInfoClick = typeof(Control).GetField("EventText", 
-                System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+                System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
+                ?? typeof(Control).GetField("TextChangedEvent", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
             // 获得控件TextChanged事件所绑定的委托列表
             Delegate _delButtonClick = _eventHandlerList[_fieldInfoClick.GetValue(null)];
             // No handler attached to that event means not bound.
@@ -233,7 +233,7 @@ namespace chatroom
                 {
                     // The VoaId is the file name up to its first '.'. Each one becomes its own
                     // parameter @v0, @v1, ... instead of text spliced into the SQL.
-                    string tingVoaId = item.Substring(item.LastIndexOf('\\') + 1).Split(new char[] { '.' })[0];
+                    string tingVoaId = Path.GetFileName(item).Split(new char[] { '.' })[0];
                     editsql += "@v" + sqlpars.Count + ",";
                     sqlpars.Add(new SQLiteParameter("v" + sqlpars.Count, tingVoaId));
                 }
@@ -301,7 +301,7 @@ namespace chatroom
                     // downloaded. Its local path then replaces the stream address.
                     foreach (var item in files)
                     {
-                        string name1 = item.Substring(item.LastIndexOf('\\') + 1).Split(new char[] { '.' })[0];
+                        string name1 = Path.GetFileName(item).Split(new char[] { '.' })[0];
                         if (name1.Equals(id[i]))
                         {
                             downState[i] = "已下载";
@@ -413,7 +413,7 @@ namespace chatroom
                         downState[i] = "未下载";
                         foreach (var item in files)
                         {
-                            string name1 = item.Substring(item.LastIndexOf('\\') + 1).Split(new char[] { '.' })[0];
+                            string name1 = Path.GetFileName(item).Split(new char[] { '.' })[0];
                             if (name1.Equals(id[i]))
                             {
                                 downState[i] = "已下载";
@@ -504,7 +504,7 @@ namespace chatroom
                         downState[i] = "未下载";
                         foreach (var item in files)
                         {
-                            string name1 = item.Substring(item.LastIndexOf('\\') + 1).Split(new char[] { '.' })[0];
+                            string name1 = Path.GetFileName(item).Split(new char[] { '.' })[0];
                             if (name1.Equals(id[i]))
                             {
                                 downState[i] = "已下载";
