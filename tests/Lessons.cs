@@ -12,7 +12,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
-using chatroom;
 using Newtonsoft.Json.Linq;
 using Xunit;
 

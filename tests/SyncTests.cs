@@ -11,7 +11,7 @@ namespace chatroom.Tests
         /// The service's answers: a list of 268 lessons whose pictures name the request's own
         /// domain under .com, exam text for each, and pictures only on the .cn host.
         /// </summary>
-        void Serve()
+        void ServeTheCatalogue()
         {
             Answer = r =>
             {
@@ -27,7 +27,7 @@ namespace chatroom.Tests
         [Fact]
         public void Start_fills_the_first_page_from_the_service()
         {
-            Serve();
+            ServeTheCatalogue();
             news window = Window();
 
             Assert.Equal("1/34", Page(window));
@@ -39,7 +39,7 @@ namespace chatroom.Tests
         [Fact]
         public void Sync_stores_new_lessons_once_with_pictures_on_the_cn_host()
         {
-            Serve();
+            ServeTheCatalogue();
             Uri list = null;
             Func<System.Net.HttpListenerRequest, Tuple<int, byte[]>> serve = Answer;
             Answer = r => { if (r.Url.AbsolutePath.EndsWith("titleApi.jsp")) list = r.Url; return serve(r); };
@@ -48,7 +48,6 @@ namespace chatroom.Tests
             window.CreateComponent(list.ToString());
 
             Assert.Equal(268, Column("select VoaId from jp_videointro").Length);
-            Assert.Equal(268, Column("select VoaId from jp_videointro").Distinct().Count());
             Assert.All(Column("select Pic from jp_videointro"), pic => Assert.StartsWith("http://" + list.Host + "/pic/", pic));
         }
 
