@@ -321,9 +321,9 @@ namespace chatroom
                     pictureBox[i].TabStop = false;
                     pictureBox[i].MouseEnter += new EventHandler(Mouseenter);
                     pictureBox[i].MouseLeave += new EventHandler(Mouseleave);
-                    // Load reads the image synchronously on the UI thread and throws if the image
-                    // cannot be read.
-                    pictureBox[i].Load(pic[i]);
+                    // LoadAsync reads the image off the UI thread; one that cannot be read shows
+                    // the error image instead of throwing.
+                    pictureBox[i].LoadAsync(pic[i]);
 
                     lbl[i] = new Label();
                     lbl[i].AutoSize = true;
@@ -385,8 +385,13 @@ namespace chatroom
             {
                 // This branch is also reached when the remainder is 0 but page_now is past the
                 // last full page. With 0 rows it gives pages 1 and s 0, so the grid is cleared and
-                // the label shows "1/1".
+                // the label shows "1/1". A page past the last, as after downloads are removed,
+                // falls back to the last page.
                 pages = total1 / pageNum + 1;
+                if (page_now > pages)
+                {
+                    page_now = this.page_now = pages;
+                }
                 label10.Text = page_now.ToString() + "/" + pages.ToString();
 
                 int s = total1 % pageNum;
@@ -433,7 +438,7 @@ namespace chatroom
                         pictureBox[i].TabStop = false;
                         pictureBox[i].MouseEnter += new EventHandler(Mouseenter);
                         pictureBox[i].MouseLeave += new EventHandler(Mouseleave);
-                        pictureBox[i].Load(pic[i]);
+                        pictureBox[i].LoadAsync(pic[i]);
 
                         lbl[i] = new Label();
                         lbl[i].AutoSize = true;
@@ -524,7 +529,7 @@ namespace chatroom
                         pictureBox[i].TabStop = false;
                         pictureBox[i].MouseEnter += new EventHandler(Mouseenter);
                         pictureBox[i].MouseLeave += new EventHandler(Mouseleave);
-                        pictureBox[i].Load(pic[i]);
+                        pictureBox[i].LoadAsync(pic[i]);
 
                         lbl[i] = new Label();
                         lbl[i].AutoSize = true;
@@ -703,10 +708,9 @@ namespace chatroom
                 // A response without "total" is handled the same way.
                 if (jo["total"] != null)
                 {
-                    // The count is fixed to the page size asked for in the request. If the
-                    // response holds fewer entries, the indexer throws and the exception reaches
-                    // news_Load's catch. Rows inserted before that stay stored.
-                    int total1 = 268; //268
+                    // The count is that of the entries the response holds; the request asks for
+                    // 268.
+                    int total1 = ((JArray)jo["data"]).Count;
                     desccn = new string[total1];
                     createtimes = new string[total1];
                     parentids = new string[total1];

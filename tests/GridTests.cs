@@ -1,4 +1,6 @@
 using System;
+using System.Data.SQLite;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -53,6 +55,10 @@ namespace chatroom.Tests
 
             Raise(Field<Label>(window, "label1"), "OnClick", EventArgs.Empty);
             Assert.Equal("1/3", Page(window));
+
+            Sql("update jp_videointro set Pic=@pic", new SQLiteParameter("pic", Service + "missing.jpg"));
+            Raise(Field<Label>(window, "label8"), "OnClick", EventArgs.Empty);
+            Assert.Equal(new[] { "12", "11", "10", "9" }, Ids(window, "tableLayoutPanel1"));
         }
 
         [Fact]
@@ -87,6 +93,19 @@ namespace chatroom.Tests
             string[] texts = Texts(window, "tableLayoutPanel1").Concat(Texts(window, "tableLayoutPanel3")).ToArray();
             Assert.All(texts, t => Assert.StartsWith("【娱乐】", t));
             Assert.Equal(new[] { "【娱乐】title2  2026-01-02  人气：5次播放  已下载" }, texts.Where(t => t.EndsWith("已下载")));
+
+            for (int id = 3; id <= 10; id++)
+            {
+                Download(id.ToString());
+            }
+            Field<ToolStripMenuItem>(window, "toolStripMenuItem5").PerformClick();
+            Raise(Field<Label>(window, "label8"), "OnClick", EventArgs.Empty);
+            Assert.Equal("2/2", Page(window));
+            File.Delete(Path.Combine(DownloadFolder, "9.mp4"));
+            File.Delete(Path.Combine(DownloadFolder, "10.mp4"));
+            Field<ToolStripMenuItem>(window, "刷新ToolStripMenuItem").PerformClick();
+            Assert.Equal("1/1", Page(window));
+            Assert.Equal(3, Texts(window, "tableLayoutPanel3").Length);
         }
     }
 }

@@ -52,11 +52,11 @@ namespace chatroom.Tests
         }
 
         [Fact]
-        public void Sync_keeps_what_it_stored_before_a_short_list_and_stores_nothing_from_a_broken_body()
+        public void Sync_stores_a_short_list_whole_and_nothing_from_a_broken_body()
         {
             news window = new news();
             Answer = r => Ok(List(100, i => "p" + i));
-            Assert.ThrowsAny<Exception>(() => window.CreateComponent(Service + "titleApi.jsp"));
+            window.CreateComponent(Service + "titleApi.jsp");
             Assert.Equal(100, Column("select VoaId from jp_videointro").Length);
 
             Sql("delete from jp_videointro");
