@@ -21,17 +21,17 @@ namespace chatroom
             this.label8 = new System.Windows.Forms.Label();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.全部ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.娱乐ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.自然ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.科技ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
-            this.艺术ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.音乐ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.教育ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.科学ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.政治ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.商业ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.国际ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.体育ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.生活ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.地方ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.刷新ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.我的下载ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
             this.label26 = new System.Windows.Forms.Label();
@@ -97,17 +97,17 @@ namespace chatroom
             this.menuStrip1.GripStyle = System.Windows.Forms.ToolStripGripStyle.Visible;
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.全部ToolStripMenuItem,
-            this.toolStripMenuItem1,
-            this.toolStripMenuItem2,
-            this.toolStripMenuItem3,
+            this.娱乐ToolStripMenuItem,
             this.自然ToolStripMenuItem,
-            this.科技ToolStripMenuItem,
-            this.toolStripMenuItem4,
-            this.艺术ToolStripMenuItem,
-            this.音乐ToolStripMenuItem,
-            this.教育ToolStripMenuItem,
+            this.科学ToolStripMenuItem,
+            this.政治ToolStripMenuItem,
+            this.商业ToolStripMenuItem,
+            this.国际ToolStripMenuItem,
+            this.体育ToolStripMenuItem,
+            this.生活ToolStripMenuItem,
+            this.地方ToolStripMenuItem,
             this.刷新ToolStripMenuItem,
-            this.toolStripMenuItem5});
+            this.我的下载ToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(-1, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.ShowItemToolTips = true;
@@ -123,77 +123,77 @@ namespace chatroom
             this.全部ToolStripMenuItem.Text = "全部";
             this.全部ToolStripMenuItem.Click += new System.EventHandler(this.全部ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem1
+            // 娱乐ToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Font = new System.Drawing.Font("楷体", 13F);
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(56, 43);
-            this.toolStripMenuItem1.Text = "娱乐";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click_1);
-            // 
-            // toolStripMenuItem2
-            // 
-            this.toolStripMenuItem2.Font = new System.Drawing.Font("楷体", 13F);
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(56, 43);
-            this.toolStripMenuItem2.Text = "自然";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
-            // 
-            // toolStripMenuItem3
-            // 
-            this.toolStripMenuItem3.Font = new System.Drawing.Font("楷体", 13F);
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Size = new System.Drawing.Size(56, 43);
-            this.toolStripMenuItem3.Text = "科学";
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.toolStripMenuItem3_Click);
+            this.娱乐ToolStripMenuItem.Font = new System.Drawing.Font("楷体", 13F);
+            this.娱乐ToolStripMenuItem.Name = "娱乐ToolStripMenuItem";
+            this.娱乐ToolStripMenuItem.Size = new System.Drawing.Size(56, 43);
+            this.娱乐ToolStripMenuItem.Text = "娱乐";
+            this.娱乐ToolStripMenuItem.Click += new System.EventHandler(this.娱乐ToolStripMenuItem_Click);
             // 
             // 自然ToolStripMenuItem
             // 
             this.自然ToolStripMenuItem.Font = new System.Drawing.Font("楷体", 13F);
             this.自然ToolStripMenuItem.Name = "自然ToolStripMenuItem";
             this.自然ToolStripMenuItem.Size = new System.Drawing.Size(56, 43);
-            this.自然ToolStripMenuItem.Text = "政治";
+            this.自然ToolStripMenuItem.Text = "自然";
             this.自然ToolStripMenuItem.Click += new System.EventHandler(this.自然ToolStripMenuItem_Click);
             // 
-            // 科技ToolStripMenuItem
+            // 科学ToolStripMenuItem
             // 
-            this.科技ToolStripMenuItem.Font = new System.Drawing.Font("楷体", 13F);
-            this.科技ToolStripMenuItem.Name = "科技ToolStripMenuItem";
-            this.科技ToolStripMenuItem.Size = new System.Drawing.Size(56, 43);
-            this.科技ToolStripMenuItem.Text = "商业";
-            this.科技ToolStripMenuItem.Click += new System.EventHandler(this.科技ToolStripMenuItem_Click);
+            this.科学ToolStripMenuItem.Font = new System.Drawing.Font("楷体", 13F);
+            this.科学ToolStripMenuItem.Name = "科学ToolStripMenuItem";
+            this.科学ToolStripMenuItem.Size = new System.Drawing.Size(56, 43);
+            this.科学ToolStripMenuItem.Text = "科学";
+            this.科学ToolStripMenuItem.Click += new System.EventHandler(this.科学ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem4
+            // 政治ToolStripMenuItem
             // 
-            this.toolStripMenuItem4.Font = new System.Drawing.Font("楷体", 13F);
-            this.toolStripMenuItem4.Name = "toolStripMenuItem4";
-            this.toolStripMenuItem4.Size = new System.Drawing.Size(56, 43);
-            this.toolStripMenuItem4.Text = "国际";
-            this.toolStripMenuItem4.Click += new System.EventHandler(this.toolStripMenuItem4_Click);
+            this.政治ToolStripMenuItem.Font = new System.Drawing.Font("楷体", 13F);
+            this.政治ToolStripMenuItem.Name = "政治ToolStripMenuItem";
+            this.政治ToolStripMenuItem.Size = new System.Drawing.Size(56, 43);
+            this.政治ToolStripMenuItem.Text = "政治";
+            this.政治ToolStripMenuItem.Click += new System.EventHandler(this.政治ToolStripMenuItem_Click);
             // 
-            // 艺术ToolStripMenuItem
+            // 商业ToolStripMenuItem
             // 
-            this.艺术ToolStripMenuItem.Font = new System.Drawing.Font("楷体", 13F);
-            this.艺术ToolStripMenuItem.Name = "艺术ToolStripMenuItem";
-            this.艺术ToolStripMenuItem.Size = new System.Drawing.Size(56, 43);
-            this.艺术ToolStripMenuItem.Text = "体育";
-            this.艺术ToolStripMenuItem.Click += new System.EventHandler(this.艺术ToolStripMenuItem_Click);
+            this.商业ToolStripMenuItem.Font = new System.Drawing.Font("楷体", 13F);
+            this.商业ToolStripMenuItem.Name = "商业ToolStripMenuItem";
+            this.商业ToolStripMenuItem.Size = new System.Drawing.Size(56, 43);
+            this.商业ToolStripMenuItem.Text = "商业";
+            this.商业ToolStripMenuItem.Click += new System.EventHandler(this.商业ToolStripMenuItem_Click);
             // 
-            // 音乐ToolStripMenuItem
+            // 国际ToolStripMenuItem
             // 
-            this.音乐ToolStripMenuItem.Font = new System.Drawing.Font("楷体", 13F);
-            this.音乐ToolStripMenuItem.Name = "音乐ToolStripMenuItem";
-            this.音乐ToolStripMenuItem.Size = new System.Drawing.Size(56, 43);
-            this.音乐ToolStripMenuItem.Text = "生活";
-            this.音乐ToolStripMenuItem.Click += new System.EventHandler(this.音乐ToolStripMenuItem_Click);
+            this.国际ToolStripMenuItem.Font = new System.Drawing.Font("楷体", 13F);
+            this.国际ToolStripMenuItem.Name = "国际ToolStripMenuItem";
+            this.国际ToolStripMenuItem.Size = new System.Drawing.Size(56, 43);
+            this.国际ToolStripMenuItem.Text = "国际";
+            this.国际ToolStripMenuItem.Click += new System.EventHandler(this.国际ToolStripMenuItem_Click);
             // 
-            // 教育ToolStripMenuItem
+            // 体育ToolStripMenuItem
             // 
-            this.教育ToolStripMenuItem.Font = new System.Drawing.Font("楷体", 13F);
-            this.教育ToolStripMenuItem.Name = "教育ToolStripMenuItem";
-            this.教育ToolStripMenuItem.Size = new System.Drawing.Size(56, 43);
-            this.教育ToolStripMenuItem.Text = "地方";
-            this.教育ToolStripMenuItem.Click += new System.EventHandler(this.教育ToolStripMenuItem_Click);
+            this.体育ToolStripMenuItem.Font = new System.Drawing.Font("楷体", 13F);
+            this.体育ToolStripMenuItem.Name = "体育ToolStripMenuItem";
+            this.体育ToolStripMenuItem.Size = new System.Drawing.Size(56, 43);
+            this.体育ToolStripMenuItem.Text = "体育";
+            this.体育ToolStripMenuItem.Click += new System.EventHandler(this.体育ToolStripMenuItem_Click);
+            // 
+            // 生活ToolStripMenuItem
+            // 
+            this.生活ToolStripMenuItem.Font = new System.Drawing.Font("楷体", 13F);
+            this.生活ToolStripMenuItem.Name = "生活ToolStripMenuItem";
+            this.生活ToolStripMenuItem.Size = new System.Drawing.Size(56, 43);
+            this.生活ToolStripMenuItem.Text = "生活";
+            this.生活ToolStripMenuItem.Click += new System.EventHandler(this.生活ToolStripMenuItem_Click);
+            // 
+            // 地方ToolStripMenuItem
+            // 
+            this.地方ToolStripMenuItem.Font = new System.Drawing.Font("楷体", 13F);
+            this.地方ToolStripMenuItem.Name = "地方ToolStripMenuItem";
+            this.地方ToolStripMenuItem.Size = new System.Drawing.Size(56, 43);
+            this.地方ToolStripMenuItem.Text = "地方";
+            this.地方ToolStripMenuItem.Click += new System.EventHandler(this.地方ToolStripMenuItem_Click);
             // 
             // 刷新ToolStripMenuItem
             // 
@@ -201,14 +201,14 @@ namespace chatroom
             this.刷新ToolStripMenuItem.Name = "刷新ToolStripMenuItem";
             this.刷新ToolStripMenuItem.Size = new System.Drawing.Size(56, 43);
             this.刷新ToolStripMenuItem.Text = "刷新";
-            this.刷新ToolStripMenuItem.Click += new System.EventHandler(this.刷新ToolStripMenuItem1_Click);
+            this.刷新ToolStripMenuItem.Click += new System.EventHandler(this.刷新ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem5
+            // 我的下载ToolStripMenuItem
             // 
-            this.toolStripMenuItem5.Name = "toolStripMenuItem5";
-            this.toolStripMenuItem5.Size = new System.Drawing.Size(92, 43);
-            this.toolStripMenuItem5.Text = "我的下载";
-            this.toolStripMenuItem5.Click += new System.EventHandler(this.toolStripMenuItem5_Click);
+            this.我的下载ToolStripMenuItem.Name = "我的下载ToolStripMenuItem";
+            this.我的下载ToolStripMenuItem.Size = new System.Drawing.Size(92, 43);
+            this.我的下载ToolStripMenuItem.Text = "我的下载";
+            this.我的下载ToolStripMenuItem.Click += new System.EventHandler(this.我的下载ToolStripMenuItem_Click);
             // 
             // tableLayoutPanel1
             // 
@@ -385,17 +385,17 @@ namespace chatroom
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem 全部ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
+        private System.Windows.Forms.ToolStripMenuItem 娱乐ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 自然ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem 科技ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
-        private System.Windows.Forms.ToolStripMenuItem 艺术ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem 音乐ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem 教育ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 科学ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 政治ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 商业ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 国际ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 体育ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 生活ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 地方ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 刷新ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
+        private System.Windows.Forms.ToolStripMenuItem 我的下载ToolStripMenuItem;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
         private System.Windows.Forms.Label label26;

@@ -585,68 +585,68 @@ namespace chatroom
             InitNews("", page_now);
         }
 
-        private void toolStripMenuItem1_Click_1(object sender, EventArgs e)
+        private void 娱乐ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             page_now = 1;
             InitNews("501", page_now);
         }
 
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void 自然ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             page_now = 1;
             InitNews("502", page_now);
         }
 
-        private void toolStripMenuItem3_Click(object sender, EventArgs e)
+        private void 科学ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             page_now = 1;
             InitNews("503", page_now);
         }
 
-        private void 自然ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 政治ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             page_now = 1;
             InitNews("504", page_now);
         }
 
-        private void 科技ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 商业ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             page_now = 1;
             InitNews("505", page_now);
         }
 
-        private void toolStripMenuItem4_Click(object sender, EventArgs e)
+        private void 国际ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             page_now = 1;
             InitNews("506", page_now);
         }
 
-        private void 艺术ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 体育ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             page_now = 1;
             InitNews("507", page_now);
         }
 
-        private void 音乐ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 生活ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             page_now = 1;
             InitNews("508", page_now);
         }
 
-        private void 教育ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 地方ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             page_now = 1;
             InitNews("509", page_now);
         }
 
-        private void 刷新ToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void 刷新ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Keeps the filter and page, and rebuilds from the database after rechecking the
             // download folder.
             InitNews(type, page_now);
         }
 
-        private void toolStripMenuItem5_Click(object sender, EventArgs e)
+        private void 我的下载ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             page_now = 1;
             this.InitNews("0", page_now);

@@ -35,7 +35,7 @@ namespace chatroom.Tests
             news window = Window();
             window.InitNews("", 2);
 
-            Field<ToolStripMenuItem>(window, "toolStripMenuItem2").PerformClick();
+            Field<ToolStripMenuItem>(window, "自然ToolStripMenuItem").PerformClick();
 
             Assert.Equal("1/1", Page(window));
             Assert.Equal(6, Texts(window, "tableLayoutPanel1").Concat(Texts(window, "tableLayoutPanel3")).Count(t => t.StartsWith("【自然】")));
@@ -66,7 +66,7 @@ namespace chatroom.Tests
         {
             Store(3);
             news window = Window();
-            ToolStripMenuItem downloads = Field<ToolStripMenuItem>(window, "toolStripMenuItem5");
+            ToolStripMenuItem downloads = Field<ToolStripMenuItem>(window, "我的下载ToolStripMenuItem");
 
             downloads.PerformClick();
             Assert.Equal("1/1", Page(window));
@@ -82,7 +82,7 @@ namespace chatroom.Tests
         {
             Store(20);
             news window = Window();
-            Field<ToolStripMenuItem>(window, "toolStripMenuItem1").PerformClick();
+            Field<ToolStripMenuItem>(window, "娱乐ToolStripMenuItem").PerformClick();
             Raise(Field<Label>(window, "label8"), "OnClick", EventArgs.Empty);
             Assert.Equal("2/2", Page(window));
 
@@ -98,7 +98,7 @@ namespace chatroom.Tests
             {
                 Download(id.ToString());
             }
-            Field<ToolStripMenuItem>(window, "toolStripMenuItem5").PerformClick();
+            Field<ToolStripMenuItem>(window, "我的下载ToolStripMenuItem").PerformClick();
             Raise(Field<Label>(window, "label8"), "OnClick", EventArgs.Empty);
             Assert.Equal("2/2", Page(window));
             File.Delete(Path.Combine(DownloadFolder, "9.mp4"));
