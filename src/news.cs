@@ -656,10 +656,9 @@ namespace chatroom
         {
             // Steps first and undoes it when out of range, so page_now stays at 1 or more.
             page_now--;
-            string value = type;
             if (page_now > 0)
             {
-                InitNews(value, page_now);
+                InitNews(type, page_now);
             }
             else
             {
@@ -672,10 +671,9 @@ namespace chatroom
         {
             // pages comes from the last InitNews call, and the step is undone past it.
             page_now++;
-            string value = type;
             if (page_now <= pages)
             {
-                InitNews(value, page_now);
+                InitNews(type, page_now);
             }
             else
             {
@@ -689,7 +687,7 @@ namespace chatroom
             List<String> idList = new List<String>();
             String sqlSel = "select VoaId from jp_videointro";
 
-            DataTable datatable = sqlitehelper.GetDataTable(sqlitehelper.connStr, CommandType.Text, sqlSel.ToString(), null);
+            DataTable datatable = sqlitehelper.GetDataTable(sqlitehelper.connStr, CommandType.Text, sqlSel, null);
             int total = datatable.Rows.Count;
             for (int idcount = 0; idcount < total; idcount++)
             {
@@ -721,7 +719,6 @@ namespace chatroom
                     ids = new string[total1];
                     readcounts = new string[total1];
                     hotflgs = new string[total1];
-                    int count = 0;
                     for (int i = 0; i < total1; i++)
                     {
                         ids[i] = jo["data"][i]["VoaId"].ToString();
@@ -757,7 +754,7 @@ namespace chatroom
                             new SQLiteParameter("hotflg",hotflgs[i]),
                             new SQLiteParameter("desccn",desccn[i])
                         };
-                            count += sqlitehelper.ExecuteNonQuery(sqlitehelper.connStr, CommandType.Text, sql.ToString(), pars);
+                            sqlitehelper.ExecuteNonQuery(sqlitehelper.connStr, CommandType.Text, sql, pars);
 
                         }
                     }
@@ -775,7 +772,7 @@ namespace chatroom
             List<String> idList = new List<String>();
             String sqlSel = "select VoaId from videosdetail";
 
-            DataTable datatable = sqlitehelper.GetDataTable(sqlitehelper.connStr, CommandType.Text, sqlSel.ToString(), null);
+            DataTable datatable = sqlitehelper.GetDataTable(sqlitehelper.connStr, CommandType.Text, sqlSel, null);
             int total = datatable.Rows.Count;
             for (int idcount = 0; idcount < total; idcount++)
             {
@@ -783,9 +780,8 @@ namespace chatroom
             }
             // Only the 30 newest catalogue rows are checked on each load.
             string querysql = "select VoaId from jp_videointro order by CreatTime desc limit 30";
-            DataTable datatablequery = sqlitehelper.GetDataTable(sqlitehelper.connStr, CommandType.Text, querysql.ToString(), null);
+            DataTable datatablequery = sqlitehelper.GetDataTable(sqlitehelper.connStr, CommandType.Text, querysql, null);
             int len = datatablequery.Rows.Count;
-            int updateCount = 0;
             try
             {
                 for (int i = 0; i < len; i++)
@@ -805,7 +801,7 @@ namespace chatroom
                             if (jo == null)
                             {
                                 string delsql = "delete from jp_videointro where VoaId=@voaid";
-                                DataTable datatabledel = sqlitehelper.GetDataTable(sqlitehelper.connStr, CommandType.Text, delsql.ToString(), new SQLiteParameter[] { new SQLiteParameter("voaid", voaId) });
+                                sqlitehelper.GetDataTable(sqlitehelper.connStr, CommandType.Text, delsql, new SQLiteParameter[] { new SQLiteParameter("voaid", voaId) });
                             }
                             else
                             {
@@ -817,19 +813,19 @@ namespace chatroom
                                     new SQLiteParameter("newsid",voaId),
                                     new SQLiteParameter("detail",jo)
                                 };
-                                    updateCount += sqlitehelper.ExecuteNonQuery(sqlitehelper.connStr, CommandType.Text, sql.ToString(), pars);
+                                    sqlitehelper.ExecuteNonQuery(sqlitehelper.connStr, CommandType.Text, sql, pars);
                                 }
                                 else
                                 {
                                     string delsql = "delete from jp_videointro where VoaId=@voaid";
-                                    DataTable datatabledel = sqlitehelper.GetDataTable(sqlitehelper.connStr, CommandType.Text, delsql.ToString(), new SQLiteParameter[] { new SQLiteParameter("voaid", voaId) });
+                                    sqlitehelper.GetDataTable(sqlitehelper.connStr, CommandType.Text, delsql, new SQLiteParameter[] { new SQLiteParameter("voaid", voaId) });
                                 }
                             }
                         }
                         catch
                         {
                             string delsql = "delete from jp_videointro where VoaId=@voaid";
-                            DataTable datatabledel = sqlitehelper.GetDataTable(sqlitehelper.connStr, CommandType.Text, delsql.ToString(), new SQLiteParameter[] { new SQLiteParameter("voaid", voaId) });
+                            sqlitehelper.GetDataTable(sqlitehelper.connStr, CommandType.Text, delsql, new SQLiteParameter[] { new SQLiteParameter("voaid", voaId) });
                         }
                     }
                 }
