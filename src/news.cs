@@ -103,10 +103,10 @@ namespace chatroom
         /// <summary>
         /// Keys are the Category codes stored in the database; "" covers rows with no category.
         /// </summary>
-        Dictionary<string, string> dic = new Dictionary<string, string>() { { "501", "娱乐" }, { "502", "自然" }, { "503", "科学" }, { "504", "政治" }, { "505", "商业新闻" }, { "506", "国际" }, { "507", "体育" }, { "508", "生活" }, {"509", "地方新闻" },{ "", "无" } };
+        Dictionary<string, string> categoryNames = new Dictionary<string, string>() { { "501", "娱乐" }, { "502", "自然" }, { "503", "科学" }, { "504", "政治" }, { "505", "商业新闻" }, { "506", "国际" }, { "507", "体育" }, { "508", "生活" }, {"509", "地方新闻" },{ "", "无" } };
         string[] desccn;
         string[] createtimes;
-        string[] parentids;
+        string[] categories;
         string[] title_cns;
         string[] titles;
         string[] sounds;
@@ -178,19 +178,19 @@ namespace chatroom
             System.ComponentModel.EventHandlerList _eventHandlerList = (System.ComponentModel.EventHandlerList)
                 _pInfo.GetValue(con, null);
             // 获取EventText字段
-            System.Reflection.FieldInfo _fieldInfoClick = typeof(Control).GetField("EventText", 
+            System.Reflection.FieldInfo _fieldInfoText = typeof(Control).GetField("EventText", 
                 System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
                 ?? typeof(Control).GetField("TextChangedEvent", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
             // 获得控件TextChanged事件所绑定的委托列表
-            Delegate _delButtonClick = _eventHandlerList[_fieldInfoClick.GetValue(null)];
+            Delegate _delTextChanged = _eventHandlerList[_fieldInfoText.GetValue(null)];
             // No handler attached to that event means not bound.
-            if (_delButtonClick == null)
+            if (_delTextChanged == null)
             {
                 return isExists;
             }
 
             // 遍历委托列表
-            foreach (Delegate d in _delButtonClick.GetInvocationList())
+            foreach (Delegate d in _delTextChanged.GetInvocationList())
             {
                 if (d.Method.Name == eventName)
                 {
@@ -203,7 +203,7 @@ namespace chatroom
             return isExists;
         }
 
-        public void InitNews(String parentId, int page_now)
+        public void InitNews(String newsType, int page_now)
         {
             string[] url;
             string[] id;
@@ -218,7 +218,7 @@ namespace chatroom
             string[] files = Directory.GetFiles(path, "*.mp4");
             string dateToday = DateTime.Now.ToString("yyyy-MM-dd");
             // Stored so refresh, paging and the player callback reuse the same filter.
-            type = parentId;
+            type = newsType;
             string[] pic,   readcount, category, downState;
             StringBuilder sqlsb = new StringBuilder();
             List<SQLiteParameter> sqlpars = new List<SQLiteParameter>();
@@ -226,16 +226,16 @@ namespace chatroom
             // "0" lists only lessons whose mp4 is in the download folder, in database order. An
             // empty string lists all, and any other value filters by Category; both of these are
             // sorted newest first.
-            if (parentId.Equals("0"))
+            if (newsType.Equals("0"))
             {
                 string editsql = "";
                 foreach (string item in files)
                 {
                     // The VoaId is the file name up to its first '.'. Each one becomes its own
                     // parameter @v0, @v1, ... instead of text spliced into the SQL.
-                    string tingVoaId = Path.GetFileName(item).Split(new char[] { '.' })[0];
+                    string fileVoaId = Path.GetFileName(item).Split(new char[] { '.' })[0];
                     editsql += "@v" + sqlpars.Count + ",";
-                    sqlpars.Add(new SQLiteParameter("v" + sqlpars.Count, tingVoaId));
+                    sqlpars.Add(new SQLiteParameter("v" + sqlpars.Count, fileVoaId));
                 }
                 if (editsql.Length != 0)
                 {
@@ -252,10 +252,10 @@ namespace chatroom
             else
             {
                 sqlsb.Append("select * from jp_videointro");
-                if (!string.IsNullOrEmpty(parentId))
+                if (!string.IsNullOrEmpty(newsType))
                 {
                     sqlsb.Append(" where Category=@category");
-                    sqlpars.Add(new SQLiteParameter("category", parentId));
+                    sqlpars.Add(new SQLiteParameter("category", newsType));
                 }
                 sqlsb.Append(" order by CreatTime desc");
             }
@@ -301,8 +301,8 @@ namespace chatroom
                     // downloaded. Its local path then replaces the stream address.
                     foreach (var item in files)
                     {
-                        string name1 = Path.GetFileName(item).Split(new char[] { '.' })[0];
-                        if (name1.Equals(id[i]))
+                        string fileVoaId = Path.GetFileName(item).Split(new char[] { '.' })[0];
+                        if (fileVoaId.Equals(id[i]))
                         {
                             downState[i] = "已下载";
                             url[i] = item;
@@ -328,10 +328,10 @@ namespace chatroom
                     lbl[i] = new Label();
                     lbl[i].AutoSize = true;
                     lbl[i].Font = new Font("楷体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-                    // dic must contain the row's Category, otherwise the indexer throws
-                    // KeyNotFoundException. The time is cut at the first '.' and then at the first
-                    // space, so a "date time.fraction" value shows only its date part.
-                    lbl[i].Text = "【" + dic[category[i]] +"】"+ title[i] + "  " + time[i].Split(new char[] { '.' })[0].Split(new char[] { ' ' })[0] + "  人气：" + readcount[i] + "次播放  " + downState[i];
+                    // categoryNames must contain the row's Category, otherwise the indexer
+                    // throws KeyNotFoundException. The time is cut at the first '.' and then at
+                    // the first space, so a "date time.fraction" value shows only its date part.
+                    lbl[i].Text = "【" + categoryNames[category[i]] +"】"+ title[i] + "  " + time[i].Split(new char[] { '.' })[0].Split(new char[] { ' ' })[0] + "  人气：" + readcount[i] + "次播放  " + downState[i];
                     // The first 4 items of a page go to the upper panel. Each page starts at a
                     // multiple of 8, so i % pageNum gives columns 0 to 3.
                     if (i < (page_now - 1) * pageNum + 4)
@@ -358,21 +358,21 @@ namespace chatroom
                         // long as the handler does.
                         pictureBox[i].Click += delegate (object sender1, EventArgs e1)
                         {
-                            // v is static, so one player is tracked for all news windows. An open
+                            // player is static, so one is tracked for all news windows. An open
                             // player is disposed before the new one replaces it.
-                            if (v == null || v.IsDisposed)
+                            if (player == null || player.IsDisposed)
                             {
-                                v = new vedio(url[i], id[i], time[i]);
+                                player = new vedio(url[i], id[i], time[i]);
                             }
                             else
                             {
-                                v.WindowState = FormWindowState.Normal;
-                                v.Dispose();
-                                v = new vedio(url[i], id[i], time[i]);
+                                player.WindowState = FormWindowState.Normal;
+                                player.Dispose();
+                                player = new vedio(url[i], id[i], time[i]);
                             }
-                            v.Text = title[i];
-                            v.Show();
-                            if (v.DialogResult == DialogResult.OK)
+                            player.Text = title[i];
+                            player.Show();
+                            if (player.DialogResult == DialogResult.OK)
                             {
                                 InitNews(type, page_now);
                             }
@@ -418,8 +418,8 @@ namespace chatroom
                         downState[i] = "未下载";
                         foreach (var item in files)
                         {
-                            string name1 = Path.GetFileName(item).Split(new char[] { '.' })[0];
-                            if (name1.Equals(id[i]))
+                            string fileVoaId = Path.GetFileName(item).Split(new char[] { '.' })[0];
+                            if (fileVoaId.Equals(id[i]))
                             {
                                 downState[i] = "已下载";
                                 url[i] = item;
@@ -443,7 +443,7 @@ namespace chatroom
                         lbl[i] = new Label();
                         lbl[i].AutoSize = true;
                         lbl[i].Font = new Font("楷体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-                        lbl[i].Text = "【" + dic[category[i]] + "】" + title[i] + "  " + time[i].Split(new char[] { '.' })[0].Split(new char[] { ' ' })[0] + "  人气：" + readcount[i] + "次播放  " + downState[i];
+                        lbl[i].Text = "【" + categoryNames[category[i]] + "】" + title[i] + "  " + time[i].Split(new char[] { '.' })[0].Split(new char[] { ' ' })[0] + "  人气：" + readcount[i] + "次播放  " + downState[i];
 
                         if (i < (page_now - 1) * pageNum + 4)
                         {
@@ -465,19 +465,19 @@ namespace chatroom
                         {
                             pictureBox[i].Click += delegate (object sender1, EventArgs e1)
                             {
-                                if (v == null || v.IsDisposed)
+                                if (player == null || player.IsDisposed)
                                 {
-                                    v = new vedio(url[i], id[i], time[i]);
+                                    player = new vedio(url[i], id[i], time[i]);
                                 }
                                 else
                                 {
-                                    v.WindowState = FormWindowState.Normal;
-                                    v.Dispose();
-                                    v = new vedio(url[i], id[i], time[i]);
+                                    player.WindowState = FormWindowState.Normal;
+                                    player.Dispose();
+                                    player = new vedio(url[i], id[i], time[i]);
                                 }
-                                v.Text = title[i];
-                                v.Show();
-                                if (v.DialogResult == DialogResult.OK)
+                                player.Text = title[i];
+                                player.Show();
+                                if (player.DialogResult == DialogResult.OK)
                                 {
                                     InitNews(type, page_now);
                                 }
@@ -509,8 +509,8 @@ namespace chatroom
                         downState[i] = "未下载";
                         foreach (var item in files)
                         {
-                            string name1 = Path.GetFileName(item).Split(new char[] { '.' })[0];
-                            if (name1.Equals(id[i]))
+                            string fileVoaId = Path.GetFileName(item).Split(new char[] { '.' })[0];
+                            if (fileVoaId.Equals(id[i]))
                             {
                                 downState[i] = "已下载";
                                 url[i] = item;
@@ -534,7 +534,7 @@ namespace chatroom
                         lbl[i] = new Label();
                         lbl[i].AutoSize = true;
                         lbl[i].Font = new Font("楷体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-                        lbl[i].Text = "【" + dic[category[i]] + "】" + title[i] + "  " + time[i].Split(new char[] { '.' })[0].Split(new char[] { ' ' })[0] + "  人气：" + readcount[i] + "次播放  " + downState[i];
+                        lbl[i].Text = "【" + categoryNames[category[i]] + "】" + title[i] + "  " + time[i].Split(new char[] { '.' })[0].Split(new char[] { ' ' })[0] + "  人气：" + readcount[i] + "次播放  " + downState[i];
 
                         if (i < (page_now - 1) * pageNum + 4)
                         {
@@ -555,19 +555,19 @@ namespace chatroom
                         {
                             pictureBox[i].Click += delegate (object sender1, EventArgs e1)
                             {
-                                if (v == null || v.IsDisposed)
+                                if (player == null || player.IsDisposed)
                                 {
-                                    v = new vedio(url[i], id[i], time[i]);
+                                    player = new vedio(url[i], id[i], time[i]);
                                 }
                                 else
                                 {
-                                    v.WindowState = FormWindowState.Normal;
-                                    v.Dispose();
-                                    v = new vedio(url[i], id[i], time[i]);
+                                    player.WindowState = FormWindowState.Normal;
+                                    player.Dispose();
+                                    player = new vedio(url[i], id[i], time[i]);
                                 }
-                                v.Text = title[i];
-                                v.Show();
-                                if (v.DialogResult == DialogResult.OK)
+                                player.Text = title[i];
+                                player.Show();
+                                if (player.DialogResult == DialogResult.OK)
                                 {
                                     InitNews(type, page_now);
                                 }
@@ -711,7 +711,7 @@ namespace chatroom
                     int total1 = ((JArray)jo["data"]).Count;
                     desccn = new string[total1];
                     createtimes = new string[total1];
-                    parentids = new string[total1];
+                    categories = new string[total1];
                     title_cns = new string[total1];
                     titles = new string[total1];
                     sounds = new string[total1];
@@ -727,7 +727,7 @@ namespace chatroom
                         {
                             desccn[i] = jo["data"][i]["DescCn"].ToString();
                             createtimes[i] = jo["data"][i]["CreatTime"].ToString();
-                            parentids[i] = jo["data"][i]["Category"].ToString();
+                            categories[i] = jo["data"][i]["Category"].ToString();
                             title_cns[i] = jo["data"][i]["Title_cn"].ToString();
                             titles[i] = jo["data"][i]["Title"].ToString();
                             sounds[i] = jo["data"][i]["Sound"].ToString();
@@ -749,7 +749,7 @@ namespace chatroom
                             new SQLiteParameter("title_cn",title_cns[i]),
                             new SQLiteParameter("sound",sounds[i]),
                             new SQLiteParameter("readcount",readcounts[i]),
-                            new SQLiteParameter("category",parentids[i]),
+                            new SQLiteParameter("category",categories[i]),
                             new SQLiteParameter("createtime",createtimes[i]),
                             new SQLiteParameter("hotflg",hotflgs[i]),
                             new SQLiteParameter("desccn",desccn[i])
@@ -853,7 +853,7 @@ namespace chatroom
         {
             this.Cursor = Cursors.Default;
         }
-        static vedio v;
+        static vedio player;
         /// <summary>
         /// Static, so the drag state is shared by all news windows.
         /// </summary>

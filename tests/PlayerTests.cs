@@ -11,7 +11,7 @@ namespace chatroom.Tests
     {
         static vedio Player()
         {
-            return Field<vedio>(typeof(news), "v");
+            return Field<vedio>(typeof(news), "player");
         }
 
         static string PlayerUrl(vedio player)
