@@ -262,7 +262,7 @@ namespace chatroom
 
             // Every matching row is loaded; paging is then done in memory.
             DataTable datatable = sqlitehelper.GetDataTable(sqlitehelper.connStr, CommandType.Text, sqlsb.ToString(), sqlpars.ToArray());
-            int total1 = datatable.Rows.Count;
+            int rowCount = datatable.Rows.Count;
             // Rows go through JSON under the key "data" so they can be read as
             // jo["data"][i][column].
             string json = sqlitehelper.ToJson(datatable, "data");
@@ -270,10 +270,10 @@ namespace chatroom
 
             // With 8 items per page, 20 rows give remainder 4 and 3 pages, the last holding 4. 16
             // rows give remainder 0 and 2 full pages.
-            int ys = total1 % pageNum;
-            if (ys == 0 && !(page_now > (total1 / pageNum)))
+            int remainder = rowCount % pageNum;
+            if (remainder == 0 && !(page_now > (rowCount / pageNum)))
             {
-                pages = total1 / pageNum;
+                pages = rowCount / pageNum;
                 label10.Text = page_now.ToString() + "/" + pages.ToString();
 
                 // Arrays are sized to the end of the current page and indexed by absolute row
@@ -384,32 +384,31 @@ namespace chatroom
             else
             {
                 // This branch is also reached when the remainder is 0 but page_now is past the
-                // last full page. With 0 rows it gives pages 1 and s 0, so the grid is cleared and
-                // the label shows "1/1". A page past the last, as after downloads are removed,
+                // last full page. With 0 rows it gives pages 1 and remainder 0, so the grid is
+                // cleared and the label shows "1/1". A page past the last, as after downloads are removed,
                 // falls back to the last page.
-                pages = total1 / pageNum + 1;
+                pages = rowCount / pageNum + 1;
                 if (page_now > pages)
                 {
                     page_now = this.page_now = pages;
                 }
                 label10.Text = page_now.ToString() + "/" + pages.ToString();
 
-                int s = total1 % pageNum;
                 if (page_now == pages)
                 {
-                    url = new string[(page_now - 1) * pageNum + s];
-                    pic = new string[(page_now - 1) * pageNum + s];
-                    id = new string[(page_now - 1) * pageNum + s];
-                    title = new string[(page_now - 1) * pageNum + s];
-                    time = new string[(page_now - 1) * pageNum + s];
-                    readcount = new string[(page_now - 1) * pageNum + s];
-                    category = new string[(page_now - 1) * pageNum + s];
-                    downState = new string[(page_now - 1) * pageNum + s];
-                    PictureBox[] pictureBox = new PictureBox[(page_now - 1) * pageNum + s];
-                    Label[] lbl = new Label[(page_now - 1) * pageNum + s];
+                    url = new string[(page_now - 1) * pageNum + remainder];
+                    pic = new string[(page_now - 1) * pageNum + remainder];
+                    id = new string[(page_now - 1) * pageNum + remainder];
+                    title = new string[(page_now - 1) * pageNum + remainder];
+                    time = new string[(page_now - 1) * pageNum + remainder];
+                    readcount = new string[(page_now - 1) * pageNum + remainder];
+                    category = new string[(page_now - 1) * pageNum + remainder];
+                    downState = new string[(page_now - 1) * pageNum + remainder];
+                    PictureBox[] pictureBox = new PictureBox[(page_now - 1) * pageNum + remainder];
+                    Label[] lbl = new Label[(page_now - 1) * pageNum + remainder];
                     tableLayoutPanel1.Controls.Clear();
                     tableLayoutPanel3.Controls.Clear();
-                    for (int i = ((page_now - 1) * pageNum); i < (page_now - 1) * pageNum + s; i++)
+                    for (int i = ((page_now - 1) * pageNum); i < (page_now - 1) * pageNum + remainder; i++)
                     {
                         pic[i] = jo["data"][i]["Pic"].ToString();
                         title[i] = jo["data"][i]["Title_cn"].ToString();
@@ -452,12 +451,13 @@ namespace chatroom
                         }
                         else
                         {
-                            // The offset here is always below s, so % s leaves it unchanged.
-                            tableLayoutPanel3.Controls.Add(pictureBox[i], (i - ((page_now - 1) * pageNum + 4)) % s, 0);
-                            tableLayoutPanel3.Controls.Add(lbl[i], (i - ((page_now - 1) * pageNum + 4)) % s, 1);
+                            // The offset here is always below remainder, so % remainder leaves it
+                            // unchanged.
+                            tableLayoutPanel3.Controls.Add(pictureBox[i], (i - ((page_now - 1) * pageNum + 4)) % remainder, 0);
+                            tableLayoutPanel3.Controls.Add(lbl[i], (i - ((page_now - 1) * pageNum + 4)) % remainder, 1);
                         }
                     }
-                    for (int j = 0; j < s; j++)
+                    for (int j = 0; j < remainder; j++)
                     {
                         int i = (page_now - 1) * pageNum + j;
                         bool IsExists = IsBindEvent(lbl[i].GetType(), lbl[i], "l" + i + "_click");
@@ -492,7 +492,7 @@ namespace chatroom
                     id = new string[page_now * pageNum];
                     title = new string[page_now * pageNum];
                     time = new string[page_now * pageNum];
-                    pages = total1 / pageNum + 1;
+                    pages = rowCount / pageNum + 1;
                     readcount = new string[page_now * pageNum];
                     category = new string[page_now * pageNum];
                     downState = new string[page_now * pageNum];
@@ -708,18 +708,18 @@ namespace chatroom
                 {
                     // The count is that of the entries the response holds; the request asks for
                     // 268.
-                    int total1 = ((JArray)jo["data"]).Count;
-                    desccn = new string[total1];
-                    createtimes = new string[total1];
-                    categories = new string[total1];
-                    title_cns = new string[total1];
-                    titles = new string[total1];
-                    sounds = new string[total1];
-                    pics = new string[total1];
-                    ids = new string[total1];
-                    readcounts = new string[total1];
-                    hotflgs = new string[total1];
-                    for (int i = 0; i < total1; i++)
+                    int entryCount = ((JArray)jo["data"]).Count;
+                    desccn = new string[entryCount];
+                    createtimes = new string[entryCount];
+                    categories = new string[entryCount];
+                    title_cns = new string[entryCount];
+                    titles = new string[entryCount];
+                    sounds = new string[entryCount];
+                    pics = new string[entryCount];
+                    ids = new string[entryCount];
+                    readcounts = new string[entryCount];
+                    hotflgs = new string[entryCount];
+                    for (int i = 0; i < entryCount; i++)
                     {
                         ids[i] = jo["data"][i]["VoaId"].ToString();
                         // Entries whose VoaId is already stored are skipped.
