@@ -385,8 +385,8 @@ namespace chatroom
             {
                 // This branch is also reached when the remainder is 0 but page_now is past the
                 // last full page. With 0 rows it gives pages 1 and remainder 0, so the grid is
-                // cleared and the label shows "1/1". A page past the last, as after downloads are removed,
-                // falls back to the last page.
+                // cleared and the label shows "1/1". A page past the last, as after downloads are
+                // removed, falls back to the last page.
                 pages = rowCount / pageNum + 1;
                 if (page_now > pages)
                 {
